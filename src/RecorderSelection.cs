@@ -550,8 +550,10 @@ namespace CalibratePublisher
 				return;
 			}
 
-			// The reset button is hidden while the operator still has to choose positions.
+			// The reset button is hidden while the operator still has to choose positions, and the
+			// title asks for them again after a reset.
 			buttonXResetDriveLocations.Hide();
+			labelTitle.Text = mainForm.GetString("fRecSelTitle");
 			PTRobot.PTDriveInfo myDriveInfo = new PTRobot.PTDriveInfo();
 			// Finding more drives than the robot holds means the operator must also say which
 			// drives are not in the robot, so the per-drive list is used. For example, 3 drives
@@ -570,6 +572,7 @@ namespace CalibratePublisher
 					labelDrive1.Show();
 					comboBoxDrive1.Show();
 					buttonXOpenClose1.Show();
+					comboBoxDrive1.Items.Clear();
 					comboBoxDrive1.Items.Add(mainForm.GetString("fRecSelNotInRobot"));
 					comboBoxDrive1.Items.Add(mainForm.GetString("fRecSelTopDrive"));
 					comboBoxDrive1.Items.Add(mainForm.GetString("fRecSelBottomDrive"));
@@ -588,6 +591,7 @@ namespace CalibratePublisher
 					labelDrive2.Show();
 					comboBoxDrive2.Show();
 					buttonXOpenClose2.Show();
+					comboBoxDrive2.Items.Clear();
 					comboBoxDrive2.Items.Add("Not in Robot");
 					comboBoxDrive2.Items.Add("Top Drive in Robot");
 					comboBoxDrive2.Items.Add("Bottom Drive in Robot");
@@ -606,6 +610,7 @@ namespace CalibratePublisher
 					labelDrive3.Show();
 					comboBoxDrive3.Show();
 					buttonXOpenClose3.Show();
+					comboBoxDrive3.Items.Clear();
 					comboBoxDrive3.Items.Add("Not in Robot");
 					comboBoxDrive3.Items.Add("Top Drive in Robot");
 					comboBoxDrive3.Items.Add("Bottom Drive in Robot");
@@ -624,6 +629,7 @@ namespace CalibratePublisher
 					labelDrive4.Show();
 					comboBoxDrive4.Show();
 					buttonXOpenClose4.Show();
+					comboBoxDrive4.Items.Clear();
 					comboBoxDrive4.Items.Add("Not in Robot");
 					comboBoxDrive4.Items.Add("Top Drive in Robot");
 					comboBoxDrive4.Items.Add("Bottom Drive in Robot");
@@ -642,6 +648,7 @@ namespace CalibratePublisher
 					labelDrive5.Show();
 					comboBoxDrive5.Show();
 					buttonXOpenClose5.Show();
+					comboBoxDrive5.Items.Clear();
 					comboBoxDrive5.Items.Add("Not in Robot");
 					comboBoxDrive5.Items.Add("Top Drive in Robot");
 					comboBoxDrive5.Items.Add("Bottom Drive in Robot");
