@@ -73,11 +73,12 @@ namespace DevComponents.DotNetBar
 	}
 
 	/// <summary>
-	/// Shows each control's header and body through one Windows Forms ToolTip.
+	/// Shows each control's header and body through one Windows Forms ToolTip, whether or not its
+	/// window is active.
 	/// </summary>
 	public class SuperTooltip : Component
 	{
-		private ToolTip toolTip = new ToolTip();
+		private ToolTip toolTip = new ToolTip { ShowAlways = true };
 
 		public Font DefaultFont { get; set; }
 		public string LicenseKey { get; set; }
