@@ -35,10 +35,10 @@ namespace CalibratePublisher.Tests
 				form.Dispose();
 		}
 
-		private static void Robot(string type, string slots, string drives, string set)
+		private static void Robot(string type, string drives, string set)
 		{
 			Environment.SetEnvironmentVariable("PTROBOT_TYPE", type);
-			Environment.SetEnvironmentVariable("PTROBOT_SLOTS", slots);
+			Environment.SetEnvironmentVariable("PTROBOT_SLOTS", "2");
 			Environment.SetEnvironmentVariable("PTROBOT_DRIVES", drives);
 			Environment.SetEnvironmentVariable("PTROBOT_DRIVES_SET", set);
 		}
@@ -47,7 +47,7 @@ namespace CalibratePublisher.Tests
 		{
 			if (form != null)
 				form.Dispose();
-			Robot(type, "2", drives, set);
+			Robot(type, drives, set);
 			form = new Form1();
 			form.Show();
 		}
@@ -112,7 +112,7 @@ namespace CalibratePublisher.Tests
 		[Fact]
 		public void SetupDrivesSwitchClosesTheWindowOnceTheDrivesAreSaved()
 		{
-			Robot("2", "2", "Drive D:;Drive E:", "0");
+			Robot("2", "Drive D:;Drive E:", "0");
 			bool stillOpen = false;
 			timer.Interval = 100;
 			timer.Tick += delegate
