@@ -592,9 +592,9 @@ namespace CalibratePublisher
 					comboBoxDrive2.Show();
 					buttonXOpenClose2.Show();
 					comboBoxDrive2.Items.Clear();
-					comboBoxDrive2.Items.Add("Not in Robot");
-					comboBoxDrive2.Items.Add("Top Drive in Robot");
-					comboBoxDrive2.Items.Add("Bottom Drive in Robot");
+					comboBoxDrive2.Items.Add(mainForm.GetString("fRecSelNotInRobot"));
+					comboBoxDrive2.Items.Add(mainForm.GetString("fRecSelTopDrive"));
+					comboBoxDrive2.Items.Add(mainForm.GetString("fRecSelBottomDrive"));
 					comboBoxDrive2.SelectedIndex = 0;
 				}
 				else
@@ -611,9 +611,9 @@ namespace CalibratePublisher
 					comboBoxDrive3.Show();
 					buttonXOpenClose3.Show();
 					comboBoxDrive3.Items.Clear();
-					comboBoxDrive3.Items.Add("Not in Robot");
-					comboBoxDrive3.Items.Add("Top Drive in Robot");
-					comboBoxDrive3.Items.Add("Bottom Drive in Robot");
+					comboBoxDrive3.Items.Add(mainForm.GetString("fRecSelNotInRobot"));
+					comboBoxDrive3.Items.Add(mainForm.GetString("fRecSelTopDrive"));
+					comboBoxDrive3.Items.Add(mainForm.GetString("fRecSelBottomDrive"));
 					comboBoxDrive3.SelectedIndex = 0;
 				}
 				else
@@ -630,9 +630,9 @@ namespace CalibratePublisher
 					comboBoxDrive4.Show();
 					buttonXOpenClose4.Show();
 					comboBoxDrive4.Items.Clear();
-					comboBoxDrive4.Items.Add("Not in Robot");
-					comboBoxDrive4.Items.Add("Top Drive in Robot");
-					comboBoxDrive4.Items.Add("Bottom Drive in Robot");
+					comboBoxDrive4.Items.Add(mainForm.GetString("fRecSelNotInRobot"));
+					comboBoxDrive4.Items.Add(mainForm.GetString("fRecSelTopDrive"));
+					comboBoxDrive4.Items.Add(mainForm.GetString("fRecSelBottomDrive"));
 					comboBoxDrive4.SelectedIndex = 0;
 				}
 				else
@@ -649,9 +649,9 @@ namespace CalibratePublisher
 					comboBoxDrive5.Show();
 					buttonXOpenClose5.Show();
 					comboBoxDrive5.Items.Clear();
-					comboBoxDrive5.Items.Add("Not in Robot");
-					comboBoxDrive5.Items.Add("Top Drive in Robot");
-					comboBoxDrive5.Items.Add("Bottom Drive in Robot");
+					comboBoxDrive5.Items.Add(mainForm.GetString("fRecSelNotInRobot"));
+					comboBoxDrive5.Items.Add(mainForm.GetString("fRecSelTopDrive"));
+					comboBoxDrive5.Items.Add(mainForm.GetString("fRecSelBottomDrive"));
 					comboBoxDrive5.SelectedIndex = 0;
 				}
 				else
@@ -680,13 +680,14 @@ namespace CalibratePublisher
 
 		/// <summary>
 		/// The operator saw the first drive open in the top position. hDrives[0] is saved with last
-		/// argument 0 and hDrives[1] with 1, the same top/bottom encoding that
-		/// buttonXSetDrives_Click uses for the combo choices.
+		/// argument 0 and hDrives[1], when a second drive was found, with 1, the same top/bottom
+		/// encoding that buttonXSetDrives_Click uses for the combo choices.
 		/// </summary>
 		private void buttonXTopRecorderOpen_Click(object sender, System.EventArgs e)
 		{
 			mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[0],0,0);
-			mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[1],0,1);
+			if (mainForm.dwDrives >= 2)
+				mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[1],0,1);
 			// Closes the whole main form when it was started only to set up drives; otherwise the
 			// application continues.
 			if (mainForm.fOnlySetupDrives)
@@ -703,7 +704,8 @@ namespace CalibratePublisher
 			//  For two drive systems only.
 
 			mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[0],0,1);
-			mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[1],0,0);
+			if (mainForm.dwDrives >= 2)
+				mainForm.myRobot.SetRoboticDrive(mainForm.myRobotHandle, mainForm.hDrives[1],0,0);
 			if (mainForm.fOnlySetupDrives)
 				mainForm.Close();
 		}		

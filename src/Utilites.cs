@@ -293,11 +293,12 @@ namespace CalibratePublisher
         private void buttonXDiscSwitchOffset_Click(object sender, System.EventArgs e)
         {
             // A new dialog is created on every click and shown modally, so this handler returns
-            // only after it closes. It receives the main form through SetMainForm, the same way
-            // this panel does.
+            // only after it closes and disposes of it. It receives the main form through
+            // SetMainForm, the same way this panel does.
             FormDiscSwitchOffset frm = new FormDiscSwitchOffset();
             frm.SetMainForm(mainForm);
             frm.ShowDialog();
+            frm.Dispose();
 
 
         }

@@ -161,6 +161,11 @@ namespace CalibratePublisher.Tests
 			Start();
 			Click(form, "buttonXBotRecorderOpen");
 			Assert.Equal(new uint[] { 2, 1 }, SavedPositions());
+
+			Start(drives: "Drive D:");
+			Click(form, "buttonXTopRecorderOpen");
+			Assert.Equal(new uint[] { 1, 0 }, SavedPositions());
+			Assert.DoesNotContain("refused", robotOutput.ToString());
 		}
 
 		[Fact]

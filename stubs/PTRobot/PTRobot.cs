@@ -4,7 +4,8 @@
  * default 2), its number of drive slots (PTROBOT_SLOTS, default 2), the names of the drives found
  * on the machine (PTROBOT_DRIVES, split at ';', default "Drive D:;Drive E:") and, when
  * PTROBOT_DRIVES_SET is 1, drive n already set at row n-1. Drive n has handle n, the robot handle
- * 1. Each call that changes the robot prints one line on standard output, and it is always idle.
+ * 1. Each call that changes the robot, or that it refuses, prints one line on standard output, and
+ * it is always idle.
  */
 using System;
 
@@ -89,12 +90,15 @@ namespace CalibratePublisher
 
 		/// <summary>
 		/// Places the drive at the row, which then holds no other drive. A drive or row that the
-		/// robot doesn't have leaves it as it is.
+		/// robot doesn't have is refused and leaves it as it is.
 		/// </summary>
 		public void SetRoboticDrive(uint hRobot, uint hDrive, uint column, uint row)
 		{
 			if (hDrive == 0 || hDrive > driveNames.Length || row >= hRoboticDrives.Length)
+			{
+				Console.WriteLine("drive {0} at row {1} refused", hDrive, row);
 				return;
+			}
 			int x = Array.IndexOf(hRoboticDrives, hDrive);
 			if (x >= 0)
 				hRoboticDrives[x] = 0;
