@@ -1,6 +1,6 @@
 /*
- * One test a job of the jobs list, each through Form1 as Program builds it, with the robot
- * stand-in from stubs/ and the printer file that App.config names.
+ * Tests of what the user does in the main window, each through Form1 as Program builds it, with
+ * the robot stand-in from stubs/ and the printer file that App.config names.
  */
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ using Xunit;
 
 namespace CalibratePublisher.Tests
 {
-	public class JobTests : IDisposable
+	public class Form1Tests : IDisposable
 	{
 		private Form1 form;
 		private StringWriter robotOutput = new StringWriter();
@@ -22,7 +22,7 @@ namespace CalibratePublisher.Tests
 		private DialogResult reply = DialogResult.OK;
 		private Timer timer = new Timer();
 
-		public JobTests()
+		public Form1Tests()
 		{
 			File.Delete("printer.out");
 			Console.SetOut(robotOutput);
